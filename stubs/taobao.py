@@ -25,7 +25,7 @@ class Taobao(BaseHTTPRequestHandler):
             body = card(next(s for s in shops if s[0] == query['sid'][0]))
         else:
             items = [s for s in shops for title, n in zip(s[8::2], s[9::2]) if query['q'][0] in title for _ in range(int(n))]
-            body = "count:'%d',\n" % len(items)
+            body = "count:'%d',\n" % len(items) if items else ''
             for s in items[int(query['s'][0]):][:44]:
                 body += 'sid=%s" nick="%s"\n' % (s[0], quote(s[1], encoding='gbk'))
         self.send_response(200)

@@ -14,6 +14,7 @@ public class GetNameTests
         Assert.Equal(50, Regex.Matches(html, "sid=").Count);
         Assert.Contains("天猫手机旗舰店", html);
         Assert.Equal(1, Get_name.Page(44, 44));
+        Assert.Equal("", Get_name.returnName("无此商品", label));
     }
 
     [Fact]

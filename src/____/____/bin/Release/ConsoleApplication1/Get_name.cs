@@ -34,7 +34,8 @@ namespace GetName
             item.Method = "get";
             result = http.GetHtml(item);
             string html = result.Html;
-            return int.Parse(Helper.QuMiddle(html, "count:'", "',"));
+            int.TryParse(Helper.QuMiddle(html, "count:'", "',"), out int count);
+            return count;
         }
         /// <summary>
         /// 获取源代码然后进行转码
