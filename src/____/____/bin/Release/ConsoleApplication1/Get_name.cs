@@ -52,7 +52,7 @@ namespace GetName
                 http = new HttpHelper();
                 item = new HttpItem()
                 {
-                    URL = "http://s.taobao.com/search?q=" + Helper.UrlEncode(Keywords) + "&s=" + (k * 44)
+                    URL = "http://s.taobao.com/search?q=" + Helper.UrlEncode(Keywords) + "&s=" + (k * pagesize)
                 };
                 item.Method = "get";
                 result = http.GetHtml(item);
