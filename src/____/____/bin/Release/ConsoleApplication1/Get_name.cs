@@ -33,8 +33,7 @@ namespace GetName
             };
             item.Method = "get";
             result = http.GetHtml(item);
-            string html = result.Html;
-            int.TryParse(Helper.QuMiddle(html, "count:'", "',"), out int count);
+            int.TryParse(Helper.QuMiddle(result.Html, "count:'", "',"), out int count);
             return count;
         }
         /// <summary>
@@ -56,8 +55,7 @@ namespace GetName
                 };
                 item.Method = "get";
                 result = http.GetHtml(item);
-                string html = result.Html;
-                sb.Append(html);
+                sb.Append(result.Html);
                 s.Text = "已采集" + (k + 1) + "页/共" + page + "页";
             }
             s.Text = "完成";
